@@ -8,6 +8,7 @@ public class Chkpoindf : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider col) {
 		if (col.gameObject.tag == "Player") {
+			Checkpointmanager.Instance.cgkpoitckh();
 			// Removes this checkpoint as soon as the player touches it.
 			Destroy(gameObject);
 		}

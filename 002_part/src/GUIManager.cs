@@ -341,6 +341,7 @@ public class GUIManager : MonoBehaviour
 	}
 	public void OnQuit()
 	{
+		GameManager.Instance.mainstate = GameManager.MainStates.QUIT;
 	}
 public void Yes()
 {

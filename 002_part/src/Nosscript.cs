@@ -16,11 +16,12 @@ public class Nosscript : MonoBehaviour {
 	}
 	void OnTriggerEnter(Collider col) {
 		if (col.gameObject.tag == "Player") {
-		
+			isbo = true;
 		}
 	}
 	void OnTriggerExit(Collider col) {
 		if (col.gameObject.tag == "Player") {
+			isbo = false;
 		}
 	}
 	void Upe(){
