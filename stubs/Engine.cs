@@ -125,8 +125,9 @@ namespace UnityEngine {
 
 		static void Kill(Object obj) {
 			obj.destroyed = true;
+			// A plain type test: o == null would already hold for the object just marked destroyed.
 			GameObject o = obj as GameObject;
-			if (o == null) return;
+			if ((object)o == null) return;
 			objects.Remove(o);
 			o.transform.parent = null;
 			foreach (Transform child in o.transform.children.ToList()) Kill(child.gameObject);
