@@ -137,8 +137,12 @@ namespace UnityEngine {
 		public static void Trigger(GameObject a, GameObject b, string message) {
 			if (a == null || b == null || !a.activeInHierarchy || !b.activeInHierarchy) return;
 			Collider colliderA = a.GetComponent<Collider>(), colliderB = b.GetComponent<Collider>();
-			foreach (MonoBehaviour behaviour in b.components.OfType<MonoBehaviour>().ToList()) if (behaviour.enabled) Call(behaviour, message, colliderA);
-			foreach (MonoBehaviour behaviour in a.components.OfType<MonoBehaviour>().ToList()) if (behaviour.enabled) Call(behaviour, message, colliderB);
+			Hear(b, message, colliderA);
+			Hear(a, message, colliderB);
+		}
+
+		static void Hear(GameObject o, string message, Collider other) {
+			foreach (MonoBehaviour behaviour in o.components.OfType<MonoBehaviour>().ToList()) if (behaviour.enabled) Call(behaviour, message, other);
 		}
 
 		// Calls a method of any visibility by name; an exception is printed, as the engine's console would.
