@@ -111,7 +111,7 @@ public static class Scenes {
 		Obj("Colli").AddComponent<Colli>().chk = terrain.AddComponent<Terrain>();
 		Trigger("Nos").AddComponent<Nosscript>();
 
-		gui.grageCarsArray = Objs("grageCarsArray", 6, false);
+		gui.grageCarsArray = Objs("grageCarsArray", 5, false);
 		gui.selection = Objs("selection", 5, false);
 		gui.playselection = Objs("playselection", 6, false);
 		gui.playlock = Objs("playlock", 4, false);

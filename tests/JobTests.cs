@@ -166,6 +166,14 @@ public class JobTests : Play {
 		Run("click GUIManager NextLevelplay", "wait 0.04");
 		Assert.Equal("LEVELS", Value("GameManager", "mainstate"));
 		Assert.True(Active("levelpannel") && !Active("level2lock") && Active("level3lock"));
+		// A replay that scores below the best keeps the best and the levels unlocked after it.
+		Start("LevelLOcked=5", "scorepref=600");
+		StartLevel(1);
+		PassCheckpoints(1, 10);
+		Run("wait 2.1");
+		Assert.Equal("600", Value("Bestscore", "text"));
+		string prefs = Run("prefs");
+		Assert.True(prefs.Contains("LevelLOcked=5") && prefs.Contains("scorepref=600"));
 	}
 
 	[Fact]
@@ -230,7 +238,7 @@ public class JobTests : Play {
 	[Fact]
 	public void RestartPlaysTheSameLevelAgain() {
 		Start();
-		Run("click GUIManager Next", "wait 0.02");
+		Run("click GUIManager Next", "click GUIManager Next", "click GUIManager Next", "click GUIManager Next", "wait 0.02");
 		StartLevel(3);
 		Run("wait 10", "click GUIManager OnRestart", "wait 0.48");
 		Assert.True(Active("levelsArrayo[2]"));
@@ -240,7 +248,8 @@ public class JobTests : Play {
 		Assert.Equal("3", Value("GUIManager", "levels"));
 		Run("wait 5");
 		Assert.Equal("GAME", Value("GameManager", "mainstate"));
-		Assert.Equal("2", Value("GUIManager", "JeepButtonCounter"));
+		Assert.True(Active("gameHUDObj"));
+		Assert.Equal("5", Value("GUIManager", "JeepButtonCounter"));
 		Assert.Equal(200, Number("GUIManager", "time"), 0);
 	}
 

@@ -149,7 +149,7 @@ public class GUIManager : MonoBehaviour
 			Debug.Log("Levelselected" + PlayerPrefs.GetInt("Selectedlevels"));
 			levels = PlayerPrefs.GetInt("Selectedlevels");
 			JeepButtonCounter = PlayerPrefs.GetInt("SelectedPlayerCar");
-			grageCarsArray[JeepButtonCounter].SetActive(true);
+			grageCarsArray[JeepButtonCounter - 1].SetActive(true);
 			StartLevel();
 			PlayerPrefs.SetInt("onrestart1",0);
 		}
@@ -458,14 +458,16 @@ public void No()
 		{
 			ScoreManager.Instance.Bestscore.text = ScoreManager.Instance.score.ToString();
 		}
-		PlayerPrefs.SetInt("scorepref", (int)StaticClass.score);
-		ScoreManager.Instance.Bestscore.text = ((int)StaticClass.score).ToString();
 		PlayerPrefs.SetInt("totalscore", ScoreManager.Instance.totalscore);
 		PlayerPrefs.Save();
 
 		GameManager.Instance.mainstate = GameManager.MainStates.LEVELCOMPLETE;
 
-		if (levels == 1)
+		if (PlayerPrefs.GetInt("LevelLOcked", 1) > levels)
+		{
+			// A replayed level keeps the levels already unlocked after it.
+		}
+		else if (levels == 1)
 		{
 			PlayerPrefs.SetInt("LevelLOcked", 2);
 		}
@@ -1260,7 +1262,7 @@ public void No()
 
 		}
 
-		else
+		else if (JeepButtonCounter < 5)
 		{
 			grageCarsArray[JeepButtonCounter].SetActive(false);
 			PlayerPrefs.SetInt("SelectedPlayerCar", JeepButtonCounter);
