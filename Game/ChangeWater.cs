@@ -8,19 +8,14 @@ public class ChangeWater : MonoBehaviour {
 	private int currentIndex;
 
 	public virtual void Update() {
-		GameObject go;
-		bool pressed = Input.anyKeyDown;
-		if (pressed) {
+		if (Input.anyKeyDown) {
 			// Any key advances to the next water, wrapping from the last index back to 0.
-			bool hasNext = (currentIndex < ((waters.Length - 1)));
-			if (hasNext) {
+			if (currentIndex < waters.Length - 1) {
 				this.currentIndex++;
 			} else {
 				this.currentIndex = 0;
 			}
-			GameObject[] allWaters = this.waters;
-			for (int index = 0; (index < allWaters.Length); index++) {
-				go = allWaters[index];
+			foreach (GameObject go in this.waters) {
 				// All are deactivated first so only the selected one stays active.
 				go.SetActiveRecursively(false);
 			}

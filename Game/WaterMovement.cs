@@ -15,14 +15,12 @@ public class WaterMovement : MonoBehaviour {
 	}
 
 	public virtual void Update() {
-		float t = Time.time;
-		// PingPong keeps t*speed between 0 and 100, so the offset sweeps 0 to 15 and back. At
-		// speed 0.7 one sweep takes about 143 s.
-		float f = (Mathf.PingPong((t * speed), 100) * 0.15f);
+		// PingPong keeps Time.time * speed between 0 and 100, so the offset sweeps 0 to 15 and
+		// back. At speed 0.7 one sweep takes about 143 s.
+		float f = Mathf.PingPong(Time.time * speed, 100) * 0.15f;
 		this.gameObject.GetComponent<Renderer>().material.mainTextureOffset = new Vector2(f, f);
-		float newAlpha = alpha;
 		Color color = this.gameObject.GetComponent<Renderer>().material.color;
-		color.a = newAlpha;
+		color.a = alpha;
 		this.gameObject.GetComponent<Renderer>().material.color = color;
 		this.gameObject.GetComponent<Renderer>().material.mainTextureScale = new Vector2(waveScale, waveScale);
 	}

@@ -10,7 +10,7 @@ public class Waves : MonoBehaviour {
 
 	private Mesh mesh;
 
-	private Vector3[] height;
+	private Vector3[] baseVertices;
 
 	public Waves() {
 		this.scale = 10f;
@@ -19,23 +19,22 @@ public class Waves : MonoBehaviour {
 	}
 
 	public virtual void Awake() {
-		this.mesh = (((MeshFilter)this.GetComponent(typeof(MeshFilter)))).mesh;
+		this.mesh = this.GetComponent<MeshFilter>().mesh;
 	}
 
 	public virtual void Update() {
-		bool noHeights = object.ReferenceEquals(height, null);
-		if (noHeights) {
+		if (baseVertices == null) {
 			// The rest shape is captured once, so each frame offsets from it instead of
 			// accumulating.
-			this.height = mesh.vertices;
+			this.baseVertices = mesh.vertices;
 		}
-		Vector3[] vertices = new Vector3[height.Length];
+		Vector3[] vertices = new Vector3[baseVertices.Length];
 		for (int i = 0; (i < vertices.Length); i++) {
-			Vector3 vertex = this.height[i];
+			Vector3 vertex = this.baseVertices[i];
 			// The sine adds up to ±scale (10 by default). The Perlin term below adds 0 to power
 			// (0.3).
-			vertex.y = (vertex.y + (Mathf.Sin((((Time.time * speed) + height[i].x) + height[i].y) + height[i].z) * scale));
-			vertex.y = (vertex.y + (Mathf.PerlinNoise(height[i].x, (height[i].y + Mathf.Sin((Time.time * 0.1f)))) * power));
+			vertex.y = (vertex.y + (Mathf.Sin((((Time.time * speed) + baseVertices[i].x) + baseVertices[i].y) + baseVertices[i].z) * scale));
+			vertex.y = (vertex.y + (Mathf.PerlinNoise(baseVertices[i].x, (baseVertices[i].y + Mathf.Sin((Time.time * 0.1f)))) * power));
 			vertices[i] = vertex;
 		}
 		mesh.vertices = vertices;
