@@ -1201,11 +1201,11 @@ public void No()
 		}
 		if (Starttime > 1)
 		{
-			starttime.text = string.Empty + Starttime.ToString("00");
+			starttime.text = Starttime.ToString("00");
 		}
 		if (Starttime < 1)
 		{
-			starttime.text = string.Empty + Starttime.ToString("GO");
+			starttime.text = Starttime.ToString("GO");
 		}
 		if (Starttime < 0)
 		{
@@ -1222,7 +1222,7 @@ public void No()
 		{
 			pannell.SetActive(false);
 			time = time - Time.deltaTime;
-			timer.text = string.Empty + ScoreManager.Instance.GetTimeString((int)time);
+			timer.text = ScoreManager.Instance.GetTimeString((int)time);
 			if (time <= 0)
 			{
 				Gameover();
