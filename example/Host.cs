@@ -1,5 +1,5 @@
 // The start: plays the engine's part for the game's scripts and no more. It builds the scenes
-// (Scenes.cs), begins in scene 0, runs frames and takes one command a line (shared/host.md).
+// (Scenes.cs), begins in scene 0, runs frames and takes one command a line (README.md).
 using System;
 using System.Collections;
 using System.Globalization;

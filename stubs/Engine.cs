@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: loads scenes that the start builds, runs frames
 // (Awake, Start, Update, LateUpdate, OnGUI, due Invokes, Destroys, then a pending scene load) and
-// hands triggers and key presses to the scripts, as shared/host.md describes.
+// hands triggers and key presses to the scripts.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,7 @@
 using System.Globalization;
 using Xunit;
 
-// One test for each job of shared/jobs.md, played through the start.
+// One test for each job of the game, played through the start.
 public class JobTests : Play {
 	[Fact]
 	public void LoadingScreenFillsThenOpensGamePlay() {
